@@ -224,6 +224,9 @@ namespace MerchantEmpty {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    public delegate void GetPersonlInfoCompletedEventHandler(object sender, GetPersonlInfoCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetPersonlInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
