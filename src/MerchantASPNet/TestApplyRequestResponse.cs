@@ -57,10 +57,11 @@ namespace MerchantASPNet
 		}
 
 		/// <summary>
-		/// Empty entry point; MainApply holds the interactive test.
+		/// Entry point; runs the interactive test in MainApply.
 		/// </summary>
 		public static void Main(string[] args)
 		{
+			MainApply();
 		}
 
         public static void MainApply()
@@ -165,8 +166,9 @@ namespace MerchantASPNet
 		private static void testResponse()
 		{
             
-			// Fixed sample reply; it decrypts only with the key file it was made with.
-			string responseString="t4LDOtza7EX/pWJbB1QeIlSu8LzkOUNHSnNlLU6KI66CEy/B/FyuEpkhUcFGVOwooLpc0SYYI+w3/Ohp0uKBBW8rSo9Mh84hCx+C7DIMEYi7F47wfpw5LgX6x+r+ZnV++4myRvOXM0AykRyYC+VgWD54iwEiQ20K4M8Lhnie/SKGJmZTigWWxvT2KM1GWQRMGt1C5HCA2dH8d5LktwXt9bv/UNKjmLUM40E0QSeSl9PuAqGdVO6XhTYI5rgJLLPdMvF4pqerFJuSzB9AtDkHiR/HiBgQidhuyIeaEBYNGvDJK5BqVEsRc/68NFBvugG6nJLNSvUY0cItTLuIQBkeB4CyPm5QsFWzPUJeYr7XFw9xIZ/940hiY+4yDrI9ss4hgWJNG0wYegQ81s6aH6+U2w7I0IdWL0XGbWbFWbKXXJa9p13xTLA0dkLf0TFcrhP4DAjSTBCHWmEoRQmSEhI3MQ==";
+			// Fixed sample reply; it decrypts only with the sample key 111_0_SYMMETRIC.key shipped
+			// beside the properties file.
+			string responseString="yqPsVx0U0sV4Q8KBdaebbG35FjCVTsIp9ug/qyMI6yPWONWdVN6lV983uA654gHAuo3HHWg3RsV2pP8ihg6460+hx6R4VSJkZd7Zr/VtOMFAx2d/4XUZyigYuteCxY8D8UMzNP2TpJjrAnvWrbrIJwC1oyuST/q76phq0Fnie/qn025a0YDAWFFXNp4O0qSD";
 			IDictionary<string,string> outDict=null;
 			try{
 				// keyFile has no default here, unlike testRequest, so the property must be set.
