@@ -9,8 +9,8 @@ namespace MerchantASPNet
 		public static string SOURCE_FLAG_MERCHANT = "0";
 		public static string SOURCE_FLAG_HOP = "1";
 		/// <summary>
-		/// Pairs are joined as name=value, and pairs are separated by '^'. Neither character may
-		/// appear inside a value, or parsing splits it wrongly.
+		/// Pairs are joined as name=value, and pairs are separated by '^', which may not appear
+		/// inside a value. A reply value keeps any '=' after the first one in its pair.
 		/// </summary>
 		public static string FIELD_SEPERATOR = "^";
 		public static string PARAMETER_SEPERATOR = "=";

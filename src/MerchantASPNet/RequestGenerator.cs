@@ -51,8 +51,7 @@ namespace MerchantASPNet
 			return requestString;
 		}
         /// <summary>
-        /// Only the keys actually supplied are checked. A mandatory field that is missing entirely
-        /// passes, because the loop never visits it.
+        /// Checks each supplied key, then rejects a mandatory field that is missing entirely.
         /// </summary>
         private static void validateRequestParameter(IDictionary<string, string> parameters)
 		{
@@ -67,6 +66,11 @@ namespace MerchantASPNet
                         continue;
                     throw new ParameterValidationException("Mandatory paremeter " + entry.Key + " not present");
 
+                }
+                foreach (KeyValuePair<string, string> entry in MerchantRequestParameter.getParameterfieldtypemap())
+                {
+                    if (entry.Value.Equals(MerchantConstants.MANDATORY) && !parameters.ContainsKey(entry.Key))
+                        throw new ParameterValidationException("Mandatory paremeter " + entry.Key + " not present");
                 }
 
 			}
@@ -87,7 +91,6 @@ namespace MerchantASPNet
 			 
 			String encryptedString = EncryptLibrary.AesEncryption.EncryptString(requestString, keyFile);
             IDictionary<string, string> output = new Dictionary<string, string>();
-            // Throws KeyNotFoundException if the caller did not supply merchantID or source.
             output.Add(MerchantRequestParameter.MERCHANT_ID, parameters[MerchantRequestParameter.MERCHANT_ID]);
             output.Add(MerchantRequestParameter.SOURCE_FLAG, parameters[MerchantRequestParameter.SOURCE_FLAG]);
             output.Add(MerchantRequestParameter.IN_DATA_BLOCK, encryptedString);

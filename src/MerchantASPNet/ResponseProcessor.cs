@@ -26,7 +26,7 @@ namespace MerchantASPNet
                         if (element != null && element.Contains(MerchantConstants.PARAMETER_SEPERATOR))
                         {
                             // get individual parameters
-                            individualParameters = element.Split(MerchantConstants.PARAMETER_SEPERATOR.ToCharArray()[0]);
+                            individualParameters = element.Split(MerchantConstants.PARAMETER_SEPERATOR.ToCharArray(), 2);
                             if (individualParameters[0] != null && MerchantReponseParameter.getParametermap().Contains(individualParameters[0]))
                             {
                                 // Never true here: the element contains '=', so Split always

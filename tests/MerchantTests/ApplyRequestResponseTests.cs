@@ -36,12 +36,16 @@ namespace MerchantTests
 		}
 
 		[Fact]
-		public void GenerateRequestRejectsEmptyMandatoryValueAndUnknownName()
+		public void GenerateRequestRejectsEmptyOrMissingMandatoryValueAndUnknownName()
 		{
 			string keyFile = AesEncryptionTests.NewKeyFile();
 			IDictionary<string, string> empty = ApplyFields();
 			empty[MerchantRequestParameter.GEMID1] = "";
 			Assert.Throws<ParameterValidationException>(() => RequestGenerator.generateRequest(empty, keyFile));
+
+			IDictionary<string, string> missing = ApplyFields();
+			missing.Remove(MerchantRequestParameter.GEMID1);
+			Assert.Throws<ParameterValidationException>(() => RequestGenerator.generateRequest(missing, keyFile));
 
 			IDictionary<string, string> unknown = ApplyFields();
 			unknown.Add("eapps_geToken", "token");
@@ -52,12 +56,13 @@ namespace MerchantTests
 		public void GenerateResponseReturnsTheReplyAsDictionary()
 		{
 			string keyFile = AesEncryptionTests.NewKeyFile();
-			string reply = AesEncryption.EncryptString("eapps_appStatus=APPROVED^eapps_creditLimit=5000^firstName=Jane", keyFile);
+			string reply = AesEncryption.EncryptString("eapps_appStatus=APPROVED^eapps_creditLimit=5000^firstName=Jane^eapps_geToken=dG9rZW4=", keyFile);
 
 			IDictionary<string, string> response = ResponseProcessor.generateResponse(reply, keyFile);
 
-			Assert.Equal(3, response.Count);
+			Assert.Equal(4, response.Count);
 			Assert.Equal("APPROVED", response["eapps_appStatus"]);
+			Assert.Equal("dG9rZW4=", response["eapps_geToken"]);
 			Assert.Equal("5000", response["eapps_creditLimit"]);
 			Assert.Equal("Jane", response["firstName"]);
 		}
