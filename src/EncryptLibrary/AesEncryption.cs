@@ -15,8 +15,8 @@ namespace EncryptLibrary
               byte[] key = new byte[32];
               try
               {
-               FileStream fstream=new FileStream(fileLocation,FileMode.Open,FileAccess.Read );
-               fstream.Read(key,0,key.Length);
+               using (FileStream fstream=new FileStream(fileLocation,FileMode.Open,FileAccess.Read ))
+                   fstream.Read(key,0,key.Length);
                }
              catch(Exception e)
              {

@@ -21,10 +21,12 @@ public class GeneratorUtility
 		    try
 		    {
 			  Encoding encoding = System.Text.Encoding.ASCII;
-			  HMACSHA1 myhmacsha1 = new HMACSHA1(Encoding.ASCII.GetBytes(publicKey));
-			  myhmacsha1.Initialize();
-			  byte[] byteArray = encoding.GetBytes(customValues);
-			  digest  = Convert.ToBase64String(myhmacsha1.ComputeHash(byteArray));
+			  using (HMACSHA1 myhmacsha1 = new HMACSHA1(Encoding.ASCII.GetBytes(publicKey)))
+			  {
+				myhmacsha1.Initialize();
+				byte[] byteArray = encoding.GetBytes(customValues);
+				digest  = Convert.ToBase64String(myhmacsha1.ComputeHash(byteArray));
+			  }
 			  digest = digest.Replace("[\r\n\t]","");
 		    }
 		    catch (Exception e)
@@ -108,7 +110,7 @@ public class GeneratorUtility
 				public static bool verifyTransactionSignature(IDictionary<String,String> inputMap,string publicKey)
 				{
 					
-					if(inputMap == null || inputMap[BuyMerchantRequestResponseParameter.SIGNED_PUBLIC_SIGNATURE] == null || inputMap[BuyMerchantRequestResponseParameter.SIGNED_FIELDS] == null)
+					if(inputMap == null || !inputMap.ContainsKey(BuyMerchantRequestResponseParameter.SIGNED_PUBLIC_SIGNATURE) || !inputMap.ContainsKey(BuyMerchantRequestResponseParameter.SIGNED_FIELDS) || inputMap[BuyMerchantRequestResponseParameter.SIGNED_PUBLIC_SIGNATURE] == null || inputMap[BuyMerchantRequestResponseParameter.SIGNED_FIELDS] == null)
 						throw new ProcessorException("Invalid input public signature or signed fields");
 				
 					string signedPublicSignature = inputMap[BuyMerchantRequestResponseParameter.SIGNED_PUBLIC_SIGNATURE];

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace MerchantASPNet
 {
@@ -25,6 +26,7 @@ namespace MerchantASPNet
 		/// Lazily builds the list of field names on first call and reuses it afterwards. The list
 		/// carries no mandatory or optional marking; that lives in the field type map.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public static IList getParametermap()
 		{
 			if (parameterMap == null) 
@@ -52,6 +54,7 @@ namespace MerchantASPNet
 		/// Maps each field name to MANDATORY or OPTIONAL for validateRequestParameter.
 		/// Dictionary.Add throws on a duplicate key, so each name may appear only once here.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public static IDictionary<string,string> getParameterfieldtypemap()
 		{
 			if (parameterFieldTypeMap == null) 

@@ -1,4 +1,5 @@
 using System.Collections ;
+using System.Runtime.CompilerServices;
 
 namespace MerchantASPNet
 {
@@ -40,10 +41,10 @@ namespace MerchantASPNet
         private static IList parameterMap = null;
 
         /// <summary>
-        /// Built lazily on first call and cached. The lazy check is not synchronised across
-        /// threads. Any response key not listed here makes ResponseProcessor reject the whole
-        /// response.
+        /// Built lazily on first call and cached; callers wait while another thread builds it.
+        /// Any response key not listed here makes ResponseProcessor reject the whole response.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList getParametermap()
         {
             if (parameterMap == null)

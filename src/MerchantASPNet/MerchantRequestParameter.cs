@@ -1,5 +1,6 @@
 using System.Collections ;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace MerchantASPNet
 {
@@ -62,6 +63,7 @@ namespace MerchantASPNet
         /// Fields allowed inside the encrypted request string. RequestGenerator throws on any other
         /// key, except merchantID and source, which it skips.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static IList getParametermap()
         {
             if (parameterMap == null)
@@ -98,6 +100,7 @@ namespace MerchantASPNet
         /// the indexer throw KeyNotFoundException during validation, not
         /// ParameterValidationException.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Dictionary<string, string> getParameterfieldtypemap()
         {
             if (parameterFieldTypeMap == null)

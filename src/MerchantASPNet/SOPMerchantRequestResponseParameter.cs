@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace MerchantASPNet
 {
@@ -25,6 +26,7 @@ public class SOPMerchantRequestResponseParameter : BuyMerchantRequestResponsePar
    /// The list also names page signature, signed-field and timestamp fields. These are not in the
    /// type map, so validation never requires them.
    /// </summary>
+   [MethodImpl(MethodImplOptions.Synchronized)]
    public static IList getParametermap()
    {
        if (parameterMap == null) 
@@ -60,6 +62,7 @@ public class SOPMerchantRequestResponseParameter : BuyMerchantRequestResponsePar
     /// Card, date of birth, SMS code and HOP data fields are optional. The page serial number and
     /// page version must be present and non-empty.
     /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public static IDictionary<string,string> getParameterfieldtypemap()
     {
         if (parameterFieldTypeMap == null)

@@ -114,8 +114,8 @@ namespace MerchantASPNet
 		/// </summary>
 		private static void generateApplyRequest(IDictionary<string,string> output)
 		{
-			StreamWriter writer=new StreamWriter(outFilePath+"ApplyRequest.html");
-			// If the check fails, the writer is never closed and an empty file is left behind.
+			// If the check fails, the file is closed and left empty.
+			using (StreamWriter writer=new StreamWriter(outFilePath+"ApplyRequest.html"))
 			if(output!=null && output[MerchantRequestParameter.MERCHANT_ID]!=null &&
 					output[MerchantRequestParameter.SOURCE_FLAG]!=null && output[MerchantRequestParameter.IN_DATA_BLOCK]!=null)
 			{

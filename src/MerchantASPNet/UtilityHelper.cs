@@ -28,7 +28,7 @@ namespace MerchantASPNet
 						String val = s.Substring(index + 1).Trim();
 						// A value wrapped in one pair of matching quotes loses them; "x" becomes
 						// x.
-						if ((val.StartsWith("\"") && val.EndsWith("\"")) || (val.StartsWith("'") && val.EndsWith("'")))
+						if (val.Length > 1 && ((val.StartsWith("\"") && val.EndsWith("\"")) || (val.StartsWith("'") && val.EndsWith("'"))))
 						{
 						   val = val.Substring(1,val.Length - 2);
 						}
