@@ -1,7 +1,7 @@
 namespace MerchantASPNet
 {
 	/// <summary>
-	/// Field names and operation types for the buy flow; none are referenced by the code shown.
+	/// Field names and operation types for the hosted and silent-post buy flows.
 	/// </summary>
 	public class BuyMerchantRequestResponseParameter
 	{
@@ -12,8 +12,8 @@ namespace MerchantASPNet
 		public static string ITEM_COUNT="itemCount";
 		public static string PROMO_CODE="promoCode";
 		/// <summary>
-		/// The "{}" in these names appears to be a placeholder for an item index. It must be
-		/// replaced before use, since no code shown substitutes it.
+		/// The "{}" in these names stands for an item index and must be replaced before use.
+		/// BuyRequestGenerator checks only the index 0 form.
 		/// </summary>
 		public static string PRODUCT_CODE="item_{}_productCode";
 		public static string TOTAL_AMOUNT="item_{}_totalAmount";

@@ -3,7 +3,7 @@ using System;
 namespace MerchantASPNet
 {
 	/// <summary>
-	/// Exception type carrying only a message; the shown code never throws it.
+	/// Thrown by GeneratorUtility when a signature cannot be computed or its inputs are missing.
 	/// </summary>
 	public class ProcessorException:System.Exception
 	{

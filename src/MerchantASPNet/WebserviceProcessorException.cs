@@ -2,7 +2,7 @@ using System;
 namespace MerchantASPNet
 {
 	/// <summary>
-	/// Exception type carrying only a message; the shown code never throws it.
+	/// Exception for web service failures, carrying only a message; nothing in the toolkit throws it.
 	/// </summary>
 	public class  WebserviceProcessorException:System.Exception
 	{
