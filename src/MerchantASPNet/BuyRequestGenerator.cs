@@ -26,12 +26,12 @@ namespace MerchantASPNet
 		
 			   requestParameterMap.Add(BuyMerchantRequestResponseParameter.PAGE_TIMESTAMP, "" + CurrentMillis.Millis);
 	
-               IDictionary<string,string> signedFileds = GeneratorUtility.insertSignature(requestParameterMap, publicKey);
+               IDictionary<string,string> signedFields = GeneratorUtility.insertSignature(requestParameterMap, publicKey);
 	
 	           // The signature and signed-field list are added after signing, so they are never
 	           // part of the signed data.
-	           requestParameterMap.Add(BuyMerchantRequestResponseParameter.PAGE_PUBLIC_SIGNATURE, signedFileds[BuyMerchantRequestResponseParameter.PAGE_PUBLIC_SIGNATURE]);
-		       requestParameterMap.Add(BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS, signedFileds[BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS]);
+	           requestParameterMap.Add(BuyMerchantRequestResponseParameter.PAGE_PUBLIC_SIGNATURE, signedFields[BuyMerchantRequestResponseParameter.PAGE_PUBLIC_SIGNATURE]);
+		       requestParameterMap.Add(BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS, signedFields[BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS]);
 	
 		       return requestParameterMap;
 		}

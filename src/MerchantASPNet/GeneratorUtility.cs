@@ -54,24 +54,24 @@ public class GeneratorUtility
 	
 				try
 				{
-				   string signedFileds="";
+				   string signedFields="";
 				   string customValues="";
 				   foreach(KeyValuePair<string,string> kvp in inputMap)
 					{
-					   signedFileds = signedFileds+kvp.Key+",";
+					   signedFields = signedFields+kvp.Key+",";
 					   customValues = customValues+kvp.Key+"="+kvp.Value+",";
 					}
 			
 				   // Trims the trailing comma; an empty map leaves the field list empty.
-				   if(signedFileds.Length > 0)
+				   if(signedFields.Length > 0)
 				   {
-					signedFileds = signedFileds.Substring(0,signedFileds.Length-1);
+					signedFields = signedFields.Substring(0,signedFields.Length-1);
 				   }
 				   customValues = customValues + BuyMerchantRequestResponseParameter.SIGNED_FIELDS_PUBLIC_SIGNATURE+"=";
-				   customValues += getPublicDigest(signedFileds, publicKey);
+				   customValues += getPublicDigest(signedFields, publicKey);
 		
 				   resultParameter.Add(BuyMerchantRequestResponseParameter.PAGE_PUBLIC_SIGNATURE,getPublicDigest(customValues, publicKey));
-				   resultParameter.Add(BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS, signedFileds);
+				   resultParameter.Add(BuyMerchantRequestResponseParameter.PAGE_SIGNED_FIELDS, signedFields);
 				}
 				catch(Exception e)
 				{
