@@ -117,10 +117,10 @@ namespace EncryptLibrary
                 // Input that decodes to fewer than 16 bytes throws here. A wrong key or damaged
                 // ciphertext usually surfaces as a padding CryptographicException during
                 // ReadToEnd.
-                Array.Copy(combined, IV, 16);
+                Array.Copy(combined, IV, IV.Length);
 
                 byte[] cipher = new byte[combined.Length - IV.Length];
-                Array.Copy(combined, 16, cipher, 0, cipher.Length);
+                Array.Copy(combined, IV.Length, cipher, 0, cipher.Length);
 
 				// Create an AesManaged object
 				using(aesAlg = new AesManaged())

@@ -20,11 +20,10 @@ public class GeneratorUtility
 			string digest = null;
 		    try
 		    {
-			  Encoding encoding = System.Text.Encoding.ASCII;
 			  using (HMACSHA1 myhmacsha1 = new HMACSHA1(Encoding.ASCII.GetBytes(publicKey)))
 			  {
 				myhmacsha1.Initialize();
-				byte[] byteArray = encoding.GetBytes(customValues);
+				byte[] byteArray = Encoding.ASCII.GetBytes(customValues);
 				digest  = Convert.ToBase64String(myhmacsha1.ComputeHash(byteArray));
 			  }
 			  digest = digest.Replace("[\r\n\t]","");
