@@ -10,13 +10,13 @@ namespace MerchantASPNet
 	/// </summary>
 	public class HOPMerchantRequestResponseParameter : BuyMerchantRequestResponseParameter
 	{
-		public new static string PROMO_DESCRIPTION = "promoDescription";
-		public new static string MERCHANT_EAPPS_DATA = "merchant_eappsData";
+		public static string PROMO_DESCRIPTION = "promoDescription";
+		public static string MERCHANT_EAPPS_DATA = "merchant_eappsData";
 		/// <summary>
 		/// The "{}" placeholder stands for an item index; validation checks only the index 0 form,
 		/// "item_0_productDescription".
 		/// </summary>
-		public new static string PRODUCT_DESCRIPTION = "item_{}_productDescription";
+		public static string PRODUCT_DESCRIPTION = "item_{}_productDescription";
 		public static string SUBMIT = "Submit"; 
 	
 		private static IList parameterMap = null;

@@ -10,8 +10,8 @@ namespace MerchantASPNet
 /// </summary>
 public class SOPMerchantRequestResponseParameter : BuyMerchantRequestResponseParameter
 {
-   public new static string DATE_OF_BIRTH = "dateOfBirth";
-   public new static string SMS_CODE = "smsCode";
+   public static string DATE_OF_BIRTH = "dateOfBirth";
+   public static string SMS_CODE = "smsCode";
    public static string REASON_CODE_PUBLIC_SIGNATURE = "reasonCode_publicSignature";
    public static string DECISION_PUBLIC_SIGNATURE = "decision_publicSignature";
     
